@@ -49,7 +49,7 @@ namespace InstallerCheckEnv
                     }
                 default:
                     {
-                        System.Console.WriteLine("Unknown subcommand: " + args[0]);
+                        Console.WriteLine("Unknown subcommand: " + args[0]);
                         return (int)ErrorCode.UnknownSubCommand;
                     }
             }
